@@ -959,10 +959,11 @@ namespace Hegeplanung
             break;
           case 11:
             // The satisfaction label is built from the selected combo item text, which can only be
-            // read on the UI thread. Words 3 and 4 of the English text name the angler type.
+            // read on the UI thread. Words 3 and 4 name the angler type in the items that have one
+            // (eight words).
             MethodInvoker del = new MethodInvoker(delegate {
               String[] m3 = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
-              metricTxt = "Mean angler satisfaction\r\n" + (4 < m3.Length ? m3[3] + " " + m3[4] : "") + " (Euro per ha)";
+              metricTxt = "Mean angler satisfaction\r\n" + (7 < m3.Length ? m3[3] + " " + m3[4] : "") + " (Euro per ha)";
             });
             this.Invoke(del);
             break;
@@ -1018,12 +1019,12 @@ namespace Hegeplanung
           case 11:
             MethodInvoker del = new MethodInvoker(delegate {
               String[] m3 = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
-              // The German item text contains the angler type as its third word; the
-              // catch-oriented case is handled separately.
+              // The German items that name an angler type (six words) have it as their third
+              // word; the catch-oriented case, with two words for the type, is handled separately.
               if (2 < m3.Length && "fangorientierter".Equals(m3[2]))
                 metricTxt = "Mittlere Anglerzufriedenheit\r\nfangorienterter Angler (Euro pro ha)";
               else
-                metricTxt = "Mittlere Anglerzufriedenheit\r\n" + (2 < m3.Length ? m3[2] : "") + " (Euro pro ha)";
+                metricTxt = "Mittlere Anglerzufriedenheit\r\n" + (5 < m3.Length ? m3[2] : "") + " (Euro pro ha)";
             });
             this.Invoke(del);
             break;
@@ -1477,6 +1478,11 @@ namespace Hegeplanung
     {
       Bitmap bmp = new Bitmap(control.Width, control.Height);
       control.DrawToBitmap(bmp, new Rectangle(new Point(0, 0), control.Size));
+      // Mono draws the control alone, so its visible children are drawn on it from the bottom up.
+      using (Graphics g = Graphics.FromImage(bmp))
+        for (int i = control.Controls.Count - 1; i >= 0; --i)
+          if (control.Controls[i].Visible)
+            g.DrawImage(ControlToImage(control.Controls[i]), control.Controls[i].Location);
       return bmp;
     }
 
@@ -1505,11 +1511,13 @@ namespace Hegeplanung
           PdfDocument document = new PdfDocument();
           document.Pages.Add(new PdfPage());
           var gfx = XGraphics.FromPdfPage(document.Pages[0]);
-          var xImage = XImage.FromGdiPlusImage(screenshot);
-          // Scales the screenshot to 75 % so that screen pixels at 96 dpi map onto 72-dpi PDF
-          // points; at that scale the 984-pixel-wide window becomes 738 points.
+          var png = new System.IO.MemoryStream();
+          screenshot.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+          var xImage = XImage.FromStream(png);
+          // Draws the screenshot at the screen's 96 dpi, 0.75 points a pixel, as the screen's bitmap
+          // was drawn before, and scales it to 75 %: the 984-pixel-wide window becomes 553 points.
           gfx.ScaleTransform(0.75,0.75);
-          gfx.DrawImage(xImage, 0, 0);
+          gfx.DrawImage(xImage, 0, 0, xImage.PixelWidth * 0.75, xImage.PixelHeight * 0.75);
           document.Save(sfd.FileName);
           document.Close();
         }

@@ -1,0 +1,45 @@
+namespace Hegeplanung
+{
+  partial class ProgressForm
+  {
+    private System.ComponentModel.IContainer components = null;
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+      this.progressBar = new System.Windows.Forms.ProgressBar();
+      this.SuspendLayout();
+      // 
+      // progressBar
+      // 
+      this.progressBar.Location = new System.Drawing.Point(12, 12);
+      this.progressBar.Name = "progressBar";
+      this.progressBar.Size = new System.Drawing.Size(296, 23);
+      this.progressBar.TabIndex = 0;
+      // 
+      // ProgressForm
+      // 
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.ClientSize = new System.Drawing.Size(320, 47);
+      this.ControlBox = false;
+      this.Controls.Add(this.progressBar);
+      this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+      this.Name = "ProgressForm";
+      this.ShowInTaskbar = false;
+      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+      this.Text = "Modell wird berechnet";
+      this.ResumeLayout(false);
+    }
+
+    private System.Windows.Forms.ProgressBar progressBar;
+  }
+}
