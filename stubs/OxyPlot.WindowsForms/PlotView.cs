@@ -11,19 +11,13 @@ namespace OxyPlot.WindowsForms
 {
   public class PlotView : Control
   {
-    private PlotModel model;
-
     public PlotView()
     {
       DoubleBuffered = true;
       ResizeRedraw = true;
     }
 
-    public PlotModel Model
-    {
-      get { return model; }
-      set { model = value; }
-    }
+    public PlotModel Model { get; set; }
 
     public Cursor PanCursor { get; set; }
     public Cursor ZoomHorizontalCursor { get; set; }
@@ -36,7 +30,7 @@ namespace OxyPlot.WindowsForms
     /// </summary>
     public void InvalidatePlot(bool updateData)
     {
-      PlotModel m = model;
+      PlotModel m = Model;
       if (m != null)
       {
         lock (m.SyncRoot)
@@ -53,7 +47,7 @@ namespace OxyPlot.WindowsForms
     protected override void OnPaint(PaintEventArgs e)
     {
       base.OnPaint(e);
-      PlotModel m = model;
+      PlotModel m = Model;
       if (m == null)
         return;
       e.Graphics.Clear(Color.White);
