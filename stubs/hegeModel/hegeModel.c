@@ -104,6 +104,8 @@ void setParams(int s, double angler, int a, int p, int al, int be, int growthRat
 static void simulate(double minLen, double slotTop, double bag, int stage, double density, double *out)
 {
   const double *s = sp();
+  /* sums over the years kept: stock, spawners, stock biomass, spawner biomass, catch, trophy fish
+     caught, fish reaching the age at maturation, stocking cost */
   double n[AGES] = { 0 }, len[AGES], w[AGES], sum[8] = { 0 };
   double growth = 0.6 + 0.2 * growthIdx, fitness = 0.25 + 0.25 * survivalIdx;
   int mat = (int)s[2], stockAge = stage < 2 ? stage : mat, a, t, year;
@@ -122,7 +124,7 @@ static void simulate(double minLen, double slotTop, double bag, int stage, doubl
     n[mat] = 10;
   for (year = 0; year < YEARS; ++year)
   {
-    double stocked = (0 == year % (period + 1)) ? density : 0, eggs = 0, caught[AGES], kept = 0, cut = 1;
+    double stocked = (0 == year % (period + 1)) ? density : 0, eggs = 0, caught[AGES], keep[AGES], kept = 0, cut = 1;
     n[stockAge] += stocked * fitness;
     for (a = mat; a < AGES; ++a)
       eggs += n[a] * w[a] * 20000;
@@ -134,8 +136,8 @@ static void simulate(double minLen, double slotTop, double bag, int stage, doubl
     for (a = 0; a < AGES; ++a)
     {
       caught[a] = len[a] < 0.2 * s[0] ? 0 : n[a] * (1 - exp(-0.001 * hours));
-      if (len[a] >= minLen && len[a] <= slotTop)
-        kept += caught[a];
+      keep[a] = (len[a] >= minLen && len[a] <= slotTop) ? caught[a] : 0;
+      kept += keep[a];
     }
     if (kept > bag * days)
       cut = bag * days / kept;
@@ -146,7 +148,7 @@ static void simulate(double minLen, double slotTop, double bag, int stage, doubl
     }
     for (a = 0; a < AGES; ++a)
     {
-      double k = (len[a] >= minLen && len[a] <= slotTop) ? caught[a] * cut : 0;
+      double k = keep[a] * cut;
       if (year >= YEARS - KEEP)
       {
         sum[0] += n[a];
