@@ -491,7 +491,7 @@ namespace Hegeplanung
         angler = double.Parse(comboBoxAngler.SelectedItem.ToString());
       }
       if (0 == anglerMixed)
-        anglerMetric = comboBoxAnglerTyp.SelectedIndex; // 0: all 1: spec., 2: catch oriented, 3: casual
+        anglerMetric = checkBoxExpert.Checked ? comboBoxAnglerTyp.SelectedIndex : 0; // 0: all 1: spec., 2: catch oriented, 3: casual
       else
       {
         anglerMetric = 1;
@@ -564,11 +564,14 @@ namespace Hegeplanung
       }
       BackgroundWorker worker = new BackgroundWorker();
       // The native model runs on its own worker so the UI stays responsive; reRun is cleared after
-      // the first run so later output changes only re-evaluate.
+      // a full run so later output changes only re-evaluate; a quick re-evaluation leaves it, so an
+      // input change meanwhile still asks for a full run.
+      Boolean fullRun = reRun;
       worker.DoWork += (s, e) =>
       { // run in background to avoid stalling or crash due to user input on slider etc...
-        runModelFile(reRun);
-        reRun = false;
+        runModelFile(fullRun);
+        if (fullRun)
+          reRun = false;
         return;
       };
       worker.RunWorkerAsync();
@@ -1365,6 +1368,8 @@ namespace Hegeplanung
           fnt = new Font(fnt, FontStyle.Bold);
         e.DrawBackground();
         e.Graphics.DrawString(cb.Items[e.Index].ToString(), fnt, br, e.Bounds);
+        if (fnt != e.Font)
+          fnt.Dispose();
         e.DrawFocusRectangle();
       }
     }
@@ -1398,8 +1403,8 @@ namespace Hegeplanung
       {
         metric = comboBoxOutput.SelectedIndex;
         anglerMetric = 0;
-        if (0 == comboBoxAnglerTypes.SelectedIndex)
-          anglerMetric = comboBoxAnglerTyp.SelectedIndex; // 0: all 1: spec., 2: catch oriented, 3: casual
+        if (!checkBoxExpert.Checked || 0 == comboBoxAnglerTypes.SelectedIndex)
+          anglerMetric = checkBoxExpert.Checked ? comboBoxAnglerTyp.SelectedIndex : 0; // 0: all 1: spec., 2: catch oriented, 3: casual
         else
         {
           anglerMetric = 1;
@@ -1467,6 +1472,8 @@ namespace Hegeplanung
           fnt = new Font(fnt, FontStyle.Bold);
         e.DrawBackground();
         e.Graphics.DrawString(cb.Items[e.Index].ToString(), fnt, br, e.Bounds);
+        if (fnt != e.Font)
+          fnt.Dispose();
         e.DrawFocusRectangle();
       }
     }
@@ -1482,7 +1489,8 @@ namespace Hegeplanung
       using (Graphics g = Graphics.FromImage(bmp))
         for (int i = control.Controls.Count - 1; i >= 0; --i)
           if (control.Controls[i].Visible)
-            g.DrawImage(ControlToImage(control.Controls[i]), control.Controls[i].Location);
+            using (Bitmap child = ControlToImage(control.Controls[i]))
+              g.DrawImage(child, control.Controls[i].Location);
       return bmp;
     }
 
@@ -1490,36 +1498,40 @@ namespace Hegeplanung
     {
       try
       {
-        Bitmap screenshot = ControlToImage(this);
-        SaveFileDialog sfd = new SaveFileDialog();
-        if (1 == language)
+        using (Bitmap screenshot = ControlToImage(this))
+        using (SaveFileDialog sfd = new SaveFileDialog())
         {
-          sfd.Filter = "PDF-file|*.pdf";
-          sfd.Title = "Save screenshot as PDF-file";
-        }
-        else
-        {
-          sfd.Filter = "pdf-Datei|*.pdf";
-          sfd.Title = "Screenshot als pdf-Datei speichern";
-        }
-        string exepath = System.Environment.CurrentDirectory;
-        sfd.InitialDirectory = exepath + "\\pdf\\";
-        sfd.ShowDialog();
-        // An empty file name means the dialog was cancelled.
-        if (sfd.FileName != "")
-        {
-          PdfDocument document = new PdfDocument();
-          document.Pages.Add(new PdfPage());
-          var gfx = XGraphics.FromPdfPage(document.Pages[0]);
-          var png = new System.IO.MemoryStream();
-          screenshot.Save(png, System.Drawing.Imaging.ImageFormat.Png);
-          var xImage = XImage.FromStream(png);
-          // Draws the screenshot at the screen's 96 dpi, 0.75 points a pixel, as the screen's bitmap
-          // was drawn before, and scales it to 75 %: the 984-pixel-wide window becomes 553 points.
-          gfx.ScaleTransform(0.75,0.75);
-          gfx.DrawImage(xImage, 0, 0, xImage.PixelWidth * 0.75, xImage.PixelHeight * 0.75);
-          document.Save(sfd.FileName);
-          document.Close();
+          if (1 == language)
+          {
+            sfd.Filter = "PDF-file|*.pdf";
+            sfd.Title = "Save screenshot as PDF-file";
+          }
+          else
+          {
+            sfd.Filter = "pdf-Datei|*.pdf";
+            sfd.Title = "Screenshot als pdf-Datei speichern";
+          }
+          string exepath = System.Environment.CurrentDirectory;
+          sfd.InitialDirectory = exepath + "\\pdf\\";
+          sfd.ShowDialog();
+          // An empty file name means the dialog was cancelled.
+          if (sfd.FileName != "")
+          {
+            PdfDocument document = new PdfDocument();
+            document.Pages.Add(new PdfPage());
+            var gfx = XGraphics.FromPdfPage(document.Pages[0]);
+            var png = new System.IO.MemoryStream();
+            screenshot.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var xImage = XImage.FromStream(png);
+            // Draws the screenshot at the screen's 96 dpi, 0.75 points a pixel, as the screen's bitmap
+            // was drawn before, and scales it to 75 %: the 984-pixel-wide window becomes 553 points.
+            gfx.ScaleTransform(0.75,0.75);
+            gfx.DrawImage(xImage, 0, 0, xImage.PixelWidth * 0.75, xImage.PixelHeight * 0.75);
+            document.Save(sfd.FileName);
+            document.Close();
+            gfx.Dispose();
+            xImage.Dispose();
+          }
         }
       }
       catch (Exception) {

@@ -59,6 +59,30 @@ namespace RecFishSimulator.Tests
       }
     }
 
+    [Fact]
+    public void DefaultModeLeavesTheHiddenExpertAnglerPopulationAside()
+    {
+      double average;
+      using (FormMain form = Ui.OpenIn("buttonDefault"))
+      {
+        Ui.Combo(form, "comboBoxOutput").SelectedIndex = 11;
+        Ui.Run(form, 6);
+        average = FormMain.getSeries(1, 1, 10);
+      }
+      using (FormMain form = Ui.OpenIn("buttonExpert"))
+      {
+        Ui.Combo(form, "comboBoxAnglerTyp").SelectedIndex = 1;
+        Ui.Combo(form, "comboBoxAnglerTypes").SelectedIndex = 1;
+        Ui.Get<CheckBox>(form, "checkBoxExpert").Checked = false;
+        Ui.Combo(form, "comboBoxOutput").SelectedIndex = 11;
+        Ui.Run(form, 6);
+        Assert.Equal(average, FormMain.getSeries(1, 1, 10));
+
+        Ui.Combo(form, "comboBoxOutput").SelectedIndex = 13; // re-evaluated with the default list
+        Assert.Equal("Cost per recruited spawner/adult\r\nof age-6+ (Euro per fish)", YTitle(Ui.Plot(form, 1)));
+      }
+    }
+
     [Theory]
     [InlineData("", "1", "Enter a positive integer!", "textBoxAngler")]
     [InlineData("5", "0", "Enter a positive integer!", "textBoxLakeSize")]
