@@ -655,8 +655,8 @@ namespace Hegeplanung
     private void plotPanel(int pos, String title, String x1Title, String x2Title, String yTitle, double x1Min, double x1Max, double x2Min, double x2Max, double yMin, double yMax, int seriesIdx)
     {
       MethodInvoker del = new MethodInvoker(delegate {
-        int m = 8;
-        int hPlots = ClientSize.Height - comboBoxAnalyse.Location.Y - comboBoxAnalyse.Height - m;
+        int margin = 8;
+        int hPlots = ClientSize.Height - comboBoxAnalyse.Location.Y - comboBoxAnalyse.Height - margin;
         // In analyses other than 0 only the top three panels are used, so they take half or, for
         // analyses 4 to 6, 60 % of the form height.
         if (0 != analyse && pos < 4)
@@ -919,7 +919,7 @@ namespace Hegeplanung
         yMin = 0;
       }
       String metricTxt = "";
-      int m2 = getAgeMaturation(species);
+      int age = getAgeMaturation(species);
       if (1 == language)
       {
         switch (metric)
@@ -929,7 +929,7 @@ namespace Hegeplanung
             yMin = 0;
             break;
           case 2:
-            metricTxt = "Spawning stock density\r\nage-" + m2 + "+ (number per ha)";
+            metricTxt = "Spawning stock density\r\nage-" + age + "+ (number per ha)";
             yMin = 0;
             break;
           case 3:
@@ -937,7 +937,7 @@ namespace Hegeplanung
             yMin = 0;
             break;
           case 4:
-            metricTxt = "Spawning stock biomass\r\nage-" + m2 + "+ (kg per ha)";
+            metricTxt = "Spawning stock biomass\r\nage-" + age + "+ (kg per ha)";
             yMin = 0;
             break;
           case 6:
@@ -965,13 +965,13 @@ namespace Hegeplanung
             // read on the UI thread. Words 3 and 4 name the angler type in the items that have one
             // (eight words).
             MethodInvoker del = new MethodInvoker(delegate {
-              String[] m3 = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
-              metricTxt = "Mean angler satisfaction\r\n" + (7 < m3.Length ? m3[3] + " " + m3[4] : "") + " (Euro per ha)";
+              String[] words = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
+              metricTxt = "Mean angler satisfaction\r\n" + (7 < words.Length ? words[3] + " " + words[4] : "") + " (Euro per ha)";
             });
             this.Invoke(del);
             break;
           case 13:
-            metricTxt = "Cost per recruited spawner/adult\r\nof age-" + m2 + "+ (Euro per fish)";
+            metricTxt = "Cost per recruited spawner/adult\r\nof age-" + age + "+ (Euro per fish)";
             yMin = 0;
             break;
           case 14:
@@ -988,7 +988,7 @@ namespace Hegeplanung
             yMin = 0;
             break;
           case 2:
-            metricTxt = "Häufigkeit Laichfischbestand\r\nAlter-" + m2 + "+ (Anzahl pro ha)";
+            metricTxt = "Häufigkeit Laichfischbestand\r\nAlter-" + age + "+ (Anzahl pro ha)";
             yMin = 0;
             break;
           case 3:
@@ -996,7 +996,7 @@ namespace Hegeplanung
             yMin = 0;
             break;
           case 4:
-            metricTxt = "Biomasse Laichfischbestand\r\nAlter-" + m2 + "+ (kg pro ha)";
+            metricTxt = "Biomasse Laichfischbestand\r\nAlter-" + age + "+ (kg pro ha)";
             yMin = 0;
             break;
           case 6:
@@ -1021,18 +1021,18 @@ namespace Hegeplanung
             break;
           case 11:
             MethodInvoker del = new MethodInvoker(delegate {
-              String[] m3 = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
+              String[] words = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
               // The German items that name an angler type (six words) have it as their third
               // word; the catch-oriented case, with two words for the type, is handled separately.
-              if (2 < m3.Length && "fangorientierter".Equals(m3[2]))
+              if (2 < words.Length && "fangorientierter".Equals(words[2]))
                 metricTxt = "Mittlere Anglerzufriedenheit\r\nfangorienterter Angler (Euro pro ha)";
               else
-                metricTxt = "Mittlere Anglerzufriedenheit\r\n" + (5 < m3.Length ? m3[2] : "") + " (Euro pro ha)";
+                metricTxt = "Mittlere Anglerzufriedenheit\r\n" + (5 < words.Length ? words[2] : "") + " (Euro pro ha)";
             });
             this.Invoke(del);
             break;
           case 13:
-            metricTxt = "Kosten je rekrutiertem Laichfisch\r\nAlter-" + m2 + "+ (Euro pro Fisch)";
+            metricTxt = "Kosten je rekrutiertem Laichfisch\r\nAlter-" + age + "+ (Euro pro Fisch)";
             yMin = 0;
             break;
           case 14:
@@ -1052,8 +1052,8 @@ namespace Hegeplanung
       String hsl3 = (1 == language ? "Stocking adults " : "Besatz Laichfische ");
       String hsl1_s = (1 == language ? "Juveniles " : "Setzlinge ");
       String hsl1_a = (1 == language ? "Adults " : "Laichfische ");
-      String e04r_yAchse = (1 == language ? "Euro per ha" : "Euro pro ha");
-      String e15r_xAchse = (1 == language ? "Upper level of harvest slot (cm)" : "Obermaß des Entnahmefensters in cm");
+      String cost_xAchse = (1 == language ? "Euro per ha" : "Euro pro ha");
+      String slotTop_xAchse = (1 == language ? "Upper level of harvest slot (cm)" : "Obermaß des Entnahmefensters in cm");
       String pl3A = (1 == language ? "take per day" : "Entnahme pro Tag");
       String hsl1_xAchse = (1 == language ? "Number of fry per ha" : "Anzahl Brütlinge pro ha");
       String hsl2_xAchse = (1 == language ? "Number of stocked juveniles per ha" : "Anzahl Setzlinge pro ha");
@@ -1065,13 +1065,13 @@ namespace Hegeplanung
       {
         case 0:
           plotPanel(1, pls, "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
-          plotPanel(2, ppl, "" + e15r_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
+          plotPanel(2, ppl, "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
           plotPanel(3, ppl3, "" + ppl_xAchse, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 3);
-          plotPanel(4, hsl1 + getLengthString(1) + " cm, " + hsl1_noDistRX, "" + hsl1_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 4);
-          plotPanel(5, hsl1_s + getLengthString(2) + " cm, " + hsl1_noDistRX, "" + hsl2_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 5);
+          plotPanel(4, hsl1 + getLengthString(1) + " cm, " + hsl1_noDistRX, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 4);
+          plotPanel(5, hsl1_s + getLengthString(2) + " cm, " + hsl1_noDistRX, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 5);
           // An x1Max of 0 lets plotPanel take the axis end for adult stocking from the model
           // series.
-          plotPanel(6, hsl1_a + maxLength + " cm, " + hsl1_noDistRX, "" + hsl3_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 6);
+          plotPanel(6, hsl1_a + maxLength + " cm, " + hsl1_noDistRX, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 6);
           break;
         case 1:
           plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
@@ -1079,9 +1079,9 @@ namespace Hegeplanung
           plotPanel(3, hsl3 + maxLength + " cm", "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 3);
           break;
         case 2:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + e15r_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm", "" + e15r_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm", "" + e15r_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm", "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm", "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 3);
           break;
         case 3:
           plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + ppl3, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 1);
@@ -1089,23 +1089,23 @@ namespace Hegeplanung
           plotPanel(3, hsl3 + maxLength + " cm", "" + ppl3, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 3);
           break;
         case 4:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pls1, "" + hsl1_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
-          plotPanel(2, hsl1_s + getLengthString(2) + " cm, " + pls1, "" + hsl2_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
-          plotPanel(3, hsl1_a + maxLength + " cm, " + pls1, "" + hsl3_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pls1, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
+          plotPanel(2, hsl1_s + getLengthString(2) + " cm, " + pls1, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
+          plotPanel(3, hsl1_a + maxLength + " cm, " + pls1, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
           break;
         case 5:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + ppl2, "" + hsl1_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + ppl2, "" + hsl2_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm, " + ppl2, "" + hsl3_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + ppl2, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + ppl2, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm, " + ppl2, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
           break;
         case 6:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pl3A, "" + hsl1_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + pl3A, "" + hsl2_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm, " + pl3A, "" + hsl3_xAchse, "" + e04r_yAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pl3A, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + pl3A, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm, " + pl3A, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
           break;
         case 7:
           plotPanel(1, pls, "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
-          plotPanel(2, ppl, "" + e15r_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
+          plotPanel(2, ppl, "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
           break;
       }
     }
