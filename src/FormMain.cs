@@ -960,7 +960,7 @@ namespace Hegeplanung
             metricTxt = "Probability of catching a\r\ntrophy fish (per angling-day)";
             yMin = 0;
             break;
-          case 11:
+          case idxWTP:
             // The satisfaction label is built from the selected combo item text, which can only be
             // read on the UI thread. Words 3 and 4 name the angler type in the items that have one
             // (eight words).
@@ -1019,7 +1019,7 @@ namespace Hegeplanung
             metricTxt = "Wahrscheinlichkeit des Fangs\r\nkapitaler Fische (pro Angeltag)";
             yMin = 0;
             break;
-          case 11:
+          case idxWTP:
             MethodInvoker del = new MethodInvoker(delegate {
               String[] words = comboBoxOutput.SelectedItem.ToString().Split(new char[] { ' ' });
               // The German items that name an angler type (six words) have it as their third
@@ -1306,10 +1306,9 @@ namespace Hegeplanung
       else if (10 == comboBoxSpecies.SelectedIndex) // "non-recruiting species" cannot be chosen
       {
         // The "non-recruiting" header cannot be selected; depending on the direction of travel the
-        // selection skips to the next entry down (11) or up (9). The value idxWTP is used here
-        // simply as the number 11.
+        // selection skips to the next entry down (11) or up (9).
         if (lastSelectedSpecies < 10)
-          comboBoxSpecies.SelectedIndex = idxWTP;
+          comboBoxSpecies.SelectedIndex = 11;
         else if (lastSelectedSpecies > 10)
           comboBoxSpecies.SelectedIndex = 9;
       }
