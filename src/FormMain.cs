@@ -1064,48 +1064,48 @@ namespace Hegeplanung
       switch (analyse)
       {
         case 0:
-          plotPanel(1, pls, "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
-          plotPanel(2, ppl, "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
-          plotPanel(3, ppl3, "" + ppl_xAchse, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 3);
-          plotPanel(4, hsl1 + getLengthString(1) + " cm, " + hsl1_noDistRX, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 4);
-          plotPanel(5, hsl1_s + getLengthString(2) + " cm, " + hsl1_noDistRX, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 5);
+          plotPanel(1, pls, plsx, "", metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
+          plotPanel(2, ppl, slotTop_xAchse, "", metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
+          plotPanel(3, ppl3, ppl_xAchse, "", metricTxt, 10, 0, 0, 0, yMin, range, 3);
+          plotPanel(4, hsl1 + getLengthString(1) + " cm, " + hsl1_noDistRX, hsl1_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(0), 0, 100, yMin, range, 4);
+          plotPanel(5, hsl1_s + getLengthString(2) + " cm, " + hsl1_noDistRX, hsl2_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(1), 0, 100, yMin, range, 5);
           // An x1Max of 0 lets plotPanel take the axis end for adult stocking from the model
           // series.
-          plotPanel(6, hsl1_a + maxLength + " cm, " + hsl1_noDistRX, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 6);
+          plotPanel(6, hsl1_a + maxLength + " cm, " + hsl1_noDistRX, hsl3_xAchse, cost_xAchse, metricTxt, 0, 0, 0, 100, yMin, range, 6);
           break;
         case 1:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm", "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm", "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm", plsx, "", metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm", plsx, "", metricTxt, 0, getLength(0), 0, 0, yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm", plsx, "", metricTxt, 0, getLength(0), 0, 0, yMin, range, 3);
           break;
         case 2:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm", "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm", "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm", slotTop_xAchse, "", metricTxt, getLength(0), 0, 0, 0, yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm", slotTop_xAchse, "", metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm", slotTop_xAchse, "", metricTxt, getLength(0), 0, 0, 0, yMin, range, 3);
           break;
         case 3:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm", "" + ppl3, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm", "" + ppl3, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm", "" + ppl3, "", "" + metricTxt, 10, 0, 0, 0, yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm", ppl3, "", metricTxt, 10, 0, 0, 0, yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm", ppl3, "", metricTxt, 10, 0, 0, 0, yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm", ppl3, "", metricTxt, 10, 0, 0, 0, yMin, range, 3);
           break;
         case 4:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pls1, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
-          plotPanel(2, hsl1_s + getLengthString(2) + " cm, " + pls1, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
-          plotPanel(3, hsl1_a + maxLength + " cm, " + pls1, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pls1, hsl1_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(0), 0, 100, yMin, range, 1);
+          plotPanel(2, hsl1_s + getLengthString(2) + " cm, " + pls1, hsl2_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(1), 0, 100, yMin, range, 2);
+          plotPanel(3, hsl1_a + maxLength + " cm, " + pls1, hsl3_xAchse, cost_xAchse, metricTxt, 0, 0, 0, 100, yMin, range, 3);
           break;
         case 5:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + ppl2, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + ppl2, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm, " + ppl2, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + ppl2, hsl1_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(0), 0, 100, yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + ppl2, hsl2_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(1), 0, 100, yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm, " + ppl2, hsl3_xAchse, cost_xAchse, metricTxt, 0, 0, 0, 100, yMin, range, 3);
           break;
         case 6:
-          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pl3A, "" + hsl1_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(0), 0, (100), yMin, range, 1);
-          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + pl3A, "" + hsl2_xAchse, "" + cost_xAchse, "" + metricTxt, 0, getMaxDensity(1), 0, (100), yMin, range, 2);
-          plotPanel(3, hsl3 + maxLength + " cm, " + pl3A, "" + hsl3_xAchse, "" + cost_xAchse, "" + metricTxt, 0, 0, 0, (100), yMin, range, 3);
+          plotPanel(1, hsl1 + getLengthString(1) + " cm, " + pl3A, hsl1_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(0), 0, 100, yMin, range, 1);
+          plotPanel(2, hsl2 + getLengthString(2) + " cm, " + pl3A, hsl2_xAchse, cost_xAchse, metricTxt, 0, getMaxDensity(1), 0, 100, yMin, range, 2);
+          plotPanel(3, hsl3 + maxLength + " cm, " + pl3A, hsl3_xAchse, cost_xAchse, metricTxt, 0, 0, 0, 100, yMin, range, 3);
           break;
         case 7:
-          plotPanel(1, pls, "" + plsx, "", "" + metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
-          plotPanel(2, ppl, "" + slotTop_xAchse, "", "" + metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
+          plotPanel(1, pls, plsx, "", metricTxt, 0, getLength(0), 0, 0, yMin, range, 1);
+          plotPanel(2, ppl, slotTop_xAchse, "", metricTxt, getLength(0), 0, 0, 0, yMin, range, 2);
           break;
       }
     }
